@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+using UnityEngine.Serialization;
+using UnityStandardAssets.CinematicEffects;
+
+namespace UnityStandardAssets.ImageEffects
+{
+    /// <summary>
+    /// Values are implicit (0, 1, 2); reordering changes saved settings.
+    /// </summary>
+    [Serializable]
+    public enum HDRBloomMode
+    {
+        Auto,
+        On,
+        Off,
+    }
+}
