@@ -56,7 +56,7 @@ public class ClickToMove : MonoBehaviour
     /// </summary>
     void OnTriggerEnter(Collider col){
 
-        if(col.gameObject.tag == "TvTag")
+        if(col.gameObject.tag == "YatakTag")
         {
             Debug.Log("Girdi yatağa");
             yatakplaybutton.SetActive(true);
@@ -66,7 +66,7 @@ public class ClickToMove : MonoBehaviour
 
      void OnTriggerExit(Collider col){
 
-        if(col.gameObject.tag == "TvTag")
+        if(col.gameObject.tag == "YatakTag")
         {
             Debug.Log("Cıktı yatağa");
             yatakplaybutton.SetActive(false);

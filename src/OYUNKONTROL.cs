@@ -99,19 +99,19 @@ public class OYUNKONTROL : MonoBehaviour
     void Awake()
     {
         kimsecili = PlayerPrefs.GetString("Karakter","kimsecili");
-        if (kimsecili=="aylin") {
+        if (kimsecili=="lanlerel") {
             karakterler[0].SetActive(true);
             karakterler[1].SetActive(false);
             karakterler[2].SetActive(false);
             karakterler[3].SetActive(false);
-            // The avatar index differs from the character index, so aylin shows avatar 1, kerem 3,
-            // tolga 0 and ceren 2.
+            // The avatar index differs from the character index, so lanlerel shows avatar 1, galviria 3,
+            // fentaren 0 and melnono 2.
             avatarlar[1].SetActive(true);
             avatarlar[0].SetActive(false);
             avatarlar[3].SetActive(false);
             avatarlar[2].SetActive(false);
         }
-        else if (kimsecili=="kerem") {
+        else if (kimsecili=="galviria") {
             karakterler[1].SetActive(true);
             karakterler[0].SetActive(false);
             karakterler[2].SetActive(false);
@@ -122,7 +122,7 @@ public class OYUNKONTROL : MonoBehaviour
             avatarlar[0].SetActive(false);
 
         }
-        else if(kimsecili=="tolga")
+        else if(kimsecili=="fentaren")
         {
             karakterler[2].SetActive(true);
             karakterler[0].SetActive(false);
@@ -133,7 +133,7 @@ public class OYUNKONTROL : MonoBehaviour
             avatarlar[2].SetActive(false);
             avatarlar[3].SetActive(false);
         }
-        else if(kimsecili=="ceren")
+        else if(kimsecili=="melnono")
         {
             karakterler[3].SetActive(true);
             karakterler[0].SetActive(false);
