@@ -16,22 +16,22 @@ public class Game
     const float FrameTime = 0.02f;
 
     // Static like the stand-in's state: a new game destroys what the last one left.
-    static readonly List<GameObject> objects = new List<GameObject>();
+    static readonly List<GameObject> loaded = new List<GameObject>();
 
     readonly TextWriter output;
 
     public Game(TextWriter output)
     {
         this.output = output;
-        objects.ForEach(UnityEngine.Object.Destroy);
-        objects.Clear();
+        loaded.ForEach(UnityEngine.Object.Destroy);
+        loaded.Clear();
         SceneManager.sceneToLoad = null;
         Time.timeScale = 1;
     }
 
     public string scene { get; private set; }
 
-    public IReadOnlyList<GameObject> Objects => objects;
+    public IReadOnlyList<GameObject> objects => loaded;
 
     public GameObject Find(string name) => objects.First(o => o.name == name);
 
@@ -39,7 +39,7 @@ public class Game
     {
         var gameObject = new GameObject(name);
         gameObject.SetActive(active);
-        objects.Add(gameObject);
+        loaded.Add(gameObject);
         return gameObject;
     }
 
@@ -53,7 +53,7 @@ public class Game
     public void Load(string name)
     {
         objects.Where(o => !o.keptOnLoad).ToList().ForEach(UnityEngine.Object.Destroy);
-        objects.RemoveAll(o => !o);
+        loaded.RemoveAll(o => !o);
         int first = objects.Count;
         scene = name;
         output.WriteLine("scene: " + name);
@@ -61,7 +61,7 @@ public class Game
         var built = objects.Skip(first).ToList();
         built.ForEach(o => o.SendMessage("Awake"));
         built.ForEach(o => o.SendMessage("Start"));
-        objects.RemoveAll(o => !o);
+        loaded.RemoveAll(o => !o);
     }
 
     void Send(string message, object value = null)
