@@ -20,9 +20,9 @@ public class ClickToMove : MonoBehaviour
     }
 
     /// <summary>
-    /// Reads the mouse and sets the animator flags every physics step.
+    /// Reads the mouse and sets the animator flags every frame, so no one-frame click is missed.
     /// </summary>
-    void FixedUpdate()
+    void Update()
     {
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
         RaycastHit hit;

@@ -267,9 +267,13 @@ public class GameTests
         Assert.False(animator.GetBool("walking"));
         Assert.True(animator.GetBool("idle"));
 
+        // A click on a frame with no physics step (here, while paused) is still taken.
+        Run("click PauseTiklama", "mouse 6 8", "click PlayTiklama", "frames 100");
+        Assert.Equal(new Vector3(6, 0, 8), karakter.transform.position);
+
         Camera.main.transform.position = new Vector3(0, 150, 0);
         Run("mouse 10 10", "frames 10");
-        Assert.Equal(new Vector3(3, 0, 4), karakter.transform.position);
+        Assert.Equal(new Vector3(6, 0, 8), karakter.transform.position);
         Assert.True(animator.GetBool("idle"));
     }
 
