@@ -18,7 +18,7 @@ public class BalikMovement : MonoBehaviour {
 
     public void BalikHareket () {
 
-        rb.AddForce (Vector2.up * (170));
+        rb.AddForce (Vector2.up * 170);
         // Force applies at the next physics step, so zeroing velocity here cancels only the fall
         // speed and each tap lifts the same.
         rb.velocity = Vector3.zero;
