@@ -7,8 +7,7 @@ using Xunit;
 using Random = UnityEngine.Random;
 
 /// <summary>
-/// One test a job, driven through host/'s Game as a player types, from cleared PlayerPrefs and
-/// time scale 1.
+/// Each test drives host/'s Game as a player types, from cleared PlayerPrefs and time scale 1.
 /// </summary>
 public class GameTests
 {
